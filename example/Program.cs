@@ -1,4 +1,4 @@
-// The start: Unity's part. Arguments: POINTS LAST_SCORE ADS...
+// The start: Unity's part.
 using Ads;
 using DG.Tweening;
 using TalroDor.GeometryJump;

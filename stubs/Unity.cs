@@ -29,7 +29,7 @@ namespace UnityEngine
     {
         public string name;
         public Transform transform = new();
-        public bool activeSelf { get; private set; }
+        public bool activeSelf;
 
         public GameObject(string name, GameObject parent = null, params MonoBehaviour[] components)
         {
