@@ -106,6 +106,7 @@ namespace TalroDor.GeometryJump
 
         public void ExitMain()
         {
+            Countiune();
             isVideoShow = false;
             GameManager.gameTimes++;
             canvasManager.Exit();
