@@ -10,6 +10,6 @@ namespace TalroDor.GeometryJump
 
         public int GetPoint() => point;
 
-        public int GestLastScore() => lastScore;
+        public int GetLastScore() => lastScore;
     }
 }

@@ -68,7 +68,7 @@ namespace TalroDor.GeometryJump
         {
             // Beating the last score prefers an interstitial; ExitMain runs here only when none is
             // ready.
-            if (gameManager.GetPoint() > gameManager.GestLastScore())
+            if (gameManager.GetPoint() > gameManager.GetLastScore())
             {
                 if (ADSManager.GetInterstitialAdStatus())
                 {
